@@ -18,7 +18,7 @@ public class Ball : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        originalScale = transform.lossyScale;
+        originalScale = transform.localScale;
 
         rb = GetComponent<Rigidbody>();
 

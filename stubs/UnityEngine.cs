@@ -63,7 +63,6 @@ namespace UnityEngine
     public class Transform
     {
         public Vector3 position, localScale = new Vector3(1, 1, 1);
-        public Vector3 lossyScale => localScale;
 
         public void Translate(float x, float y, float z) => position += new Vector3(x, y, z);
     }
