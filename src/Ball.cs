@@ -83,7 +83,7 @@ public class Ball : MonoBehaviour
         {
             // Restores the scale captured in Start, undoing any Pw1 growth.
             transform.localScale = originalScale;
-            transform.position = new Vector3(0, 0, 0); ;
+            transform.position = Vector3.zero;
             // After a right-goal the ball serves toward positive x at base speed, dropping any
             // accumulated speed-up.
             GetComponent<Rigidbody>().velocity = new Vector3(speed * 1, speed * -1, 0);
@@ -104,7 +104,7 @@ public class Ball : MonoBehaviour
         else if (other.name == "L-goal")
         {
             transform.localScale = originalScale;
-            transform.position = new Vector3(0, 0, 0); ;
+            transform.position = Vector3.zero;
             // Serves toward negative x, the mirror of the right-goal case.
             GetComponent<Rigidbody>().velocity = new Vector3(speed * -1, speed * 1, 0);
             Rscore++;
